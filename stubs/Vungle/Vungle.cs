@@ -1,0 +1,43 @@
+// Stand-in for the Vungle ad plug-in, an ad service that is not rebuilt here: an advert is
+// available while the host says the network is on, and playing it raises started, then finished.
+using System;
+
+public class AdFinishedEventArgs
+{
+}
+
+public static class Vungle
+{
+    public static bool networkOn = true;
+
+    public static event Action onAdStartedEvent;
+    public static event Action<AdFinishedEventArgs> onAdFinishedEvent;
+
+    public static void init(string androidAppId, string iosAppId, string windowsAppId)
+    {
+    }
+
+    public static bool isAdvertAvailable()
+    {
+        return networkOn;
+    }
+
+    public static void playAd(bool incentivized, string user, int orientation)
+    {
+        if (onAdStartedEvent != null)
+        {
+            onAdStartedEvent();
+        }
+        if (onAdFinishedEvent != null)
+        {
+            onAdFinishedEvent(new AdFinishedEventArgs());
+        }
+    }
+
+    internal static void Reset()
+    {
+        networkOn = true;
+        onAdStartedEvent = null;
+        onAdFinishedEvent = null;
+    }
+}
