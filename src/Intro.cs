@@ -269,17 +269,17 @@ public class Intro : Singleton<Intro> {
 
 	/// <summary>
 	/// Clears every PlayerPrefs key, then asks each manager to reset what it holds in memory, since
-	/// cleared prefs alone leave cached values in place.
+	/// cleared prefs alone leave cached values in place; managers not in this scene are skipped.
 	/// </summary>
 	public void deleteData() {
 		PlayerPrefs.DeleteAll();
-		Lobby.GetInstance().deleteData();
-		ResultCode.GetInstance().deleteData();
-		GM.GetInstance().deleteData();
+		Lobby.GetInstance()?.deleteData();
+		ResultCode.GetInstance()?.deleteData();
+		GM.GetInstance()?.deleteData();
 		CoinManager.GetInstance().deleteData();
-		ScoreManager.GetInstance().deleteData();
+		ScoreManager.GetInstance()?.deleteData();
 		EquipManager.GetInstance().deleteData();
-		ShopSC.GetInstance().deleteData();
+		ShopSC.GetInstance()?.deleteData();
 	}
 
 	/// <summary>
