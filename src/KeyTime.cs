@@ -132,21 +132,21 @@ public class KeyTime : Singleton<KeyTime> {
 	}
 
 	/// <summary>
-	/// The 7, 14 and 21-minute thresholds are checked in sequence, each raising keycount toward
-	/// three; no branch pushes the count above three.
+	/// Only the highest of the 7, 14 and 21-minute thresholds reached applies, adding one, two or
+	/// three keys; no branch pushes the count above three.
 	/// </summary>
 	public void calculatekey() {
 		if(keycount < 3) {
-			if(differencetime >= 4200000000) { //7minutes in ticks = 4,200,000,000
+			if(differencetime >= 4200000000 && differencetime < 8400000000) { //7minutes in ticks = 4,200,000,000
 				keycount++;
 				SaveRemainKey();
 			}
-			if(differencetime >= 8400000000) { //14 minutes in ticks = 8,400,000,000
+			if(differencetime >= 8400000000 && differencetime < 12600000000) { //14 minutes in ticks = 8,400,000,000
 				if(keycount <= 1) {
 					keycount = keycount + 2;
 					SaveRemainKey();
 				}
-				if(keycount == 2) {
+				else if(keycount == 2) {
 					keycount++;
 					SaveRemainKey();
 				}
