@@ -56,8 +56,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
-            GameObject obj = target as GameObject ?? ((Component)target).gameObject;
-            obj.keep = true;
+            ((GameObject)target).keep = true;
         }
     }
 
