@@ -63,7 +63,7 @@ public class RunTests : GameTest
     }
 
     [Fact]
-    public void AWrongCardOnLowHpStunsAndOffersTheRevival()
+    public void AWrongCardOnLowHpStunsAndTheRevivalComesOnceThenTheNextCrashEndsTheRun()
     {
         StartRun();
         Host.Wait(46);
@@ -74,15 +74,7 @@ public class RunTests : GameTest
         Assert.Equal("NewAlice_Crash", Object.FindObjectOfType<Animator>().state);
         Host.Wait(1.6);
         Assert.True(Shown("adpopup"));
-    }
 
-    [Fact]
-    public void TheRevivalComesOnceThenTheNextCrashEndsTheRun()
-    {
-        StartRun();
-        Host.Wait(46);
-        Host.Touch("spadeShield", "Obstacle_Heart(Clone)");
-        Host.Wait(1.6);
         Host.Click("ADmanager", "ShowRewardedAd");
         Assert.False(Shown("adpopup"));
         Assert.Equal(20f, Hp(), 0);

@@ -34,10 +34,9 @@ namespace GooglePlayGames
             get { return instance ?? (instance = new PlayGamesPlatform()); }
         }
 
-        public static PlayGamesPlatform Activate()
+        public static void Activate()
         {
             Social.Active = Instance;
-            return Instance;
         }
 
         public ILocalUser localUser { get { return user; } }
