@@ -22,15 +22,14 @@ public class ADmanager : Singleton<ADmanager>
 	}
 
 	/// <summary>
-	/// watchad runs before the switch, so Finished, Skipped and Failed all grant it.
+	/// Only a Finished ad grants watchad; Skipped and Failed leave the ad popup open.
 	/// </summary>
 	private void HandleShowResult(ShowResult result)
 	{
-		// ในกรณี Show AD สำเร็จ 
-		Singleton<GM>.GetInstance().watchad();
-
 		switch(result){
 		case ShowResult.Finished: 
+			// ในกรณี Show AD สำเร็จ
+			Singleton<GM>.GetInstance().watchad();
 			Debug.Log ("The ad was successfully shown.");
 			break; 
 		case ShowResult.Skipped: 

@@ -18,15 +18,14 @@ public class ADmanager_intro : Singleton<ADmanager_intro>
 	}
 
 	/// <summary>
-	/// addonekey on Intro runs before the switch, so Skipped and Failed shows also grant a key.
+	/// Only a Finished ad grants a key through addonekey on Intro; Skipped and Failed grant none.
 	/// </summary>
 	private void HandleShowResult(ShowResult result)
 	{
-		// ในกรณี Show AD สำเร็จ
-		Singleton<Intro>.GetInstance().addonekey();
-
 		switch(result){ 
 		case ShowResult.Finished: 
+			// ในกรณี Show AD สำเร็จ
+			Singleton<Intro>.GetInstance().addonekey();
 			Debug.Log ("The ad was successfully shown.");
 			break; 
 		case ShowResult.Skipped: 

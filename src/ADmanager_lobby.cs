@@ -18,16 +18,15 @@ public class ADmanager_lobby : Singleton<ADmanager_lobby>
 	}
 
 	/// <summary>
-	/// addonekey on Lobby runs before the switch, so Skipped and Failed shows also grant a key.
+	/// Only a Finished ad grants a key through addonekey on Lobby; Skipped and Failed grant none.
 	/// </summary>
 	private void HandleShowResult(ShowResult result)
 	{
-		// ในกรณี Show AD สำเร็จ
-		Singleton<Lobby>.GetInstance().addonekey();
-
 		switch(result)
 		{
 		case ShowResult.Finished: 
+			// ในกรณี Show AD สำเร็จ
+			Singleton<Lobby>.GetInstance().addonekey();
 			Debug.Log ("The ad was successfully shown.");
 			break; 
 		case ShowResult.Skipped: 

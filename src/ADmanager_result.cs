@@ -17,15 +17,14 @@ public class ADmanager_result : Singleton<ADmanager_result>
 	}
 
 	/// <summary>
-	/// addonekey runs before the switch, so Skipped and Failed shows also grant a key.
+	/// Only a Finished ad grants a key through addonekey; Skipped and Failed grant none.
 	/// </summary>
 	private void HandleShowResult(ShowResult result)
 	{
-		// ในกรณี Show AD สำเร็จ
-		Singleton<ResultCode>.GetInstance().addonekey();
-
 		switch(result){
 		case ShowResult.Finished: 
+			// ในกรณี Show AD สำเร็จ
+			Singleton<ResultCode>.GetInstance().addonekey();
 			Debug.Log ("The ad was successfully shown.");
 			break; 
 		case ShowResult.Skipped: 

@@ -450,9 +450,9 @@ public class GM : Singleton<GM> {
 			}
 
 			// isTimeover stays true once set, so timeoutgame runs every frame until watchad clears
-			// it. crashdie blocks it so a crash death is not replaced by a timeout.
+			// it or the run is over. crashdie blocks it so a crash death is not replaced by a timeout.
 			if (isTimeover) {
-				if (!crashdie) {
+				if (!crashdie && !overgame) {
 					timeoutgame();
 
 				}

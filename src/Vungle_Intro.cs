@@ -49,20 +49,20 @@ public class Vungle_Intro : Singleton<Vungle_Intro> {
 	}
 	
 	/// <summary>
-	/// The reward is granted on every finished event, for whichever context flag is set when it
-	/// arrives.
+	/// The reward is granted on every finished event of a completed view, for whichever context
+	/// flag is set when it arrives.
 	/// </summary>
 	void onAdEndEvent(AdFinishedEventArgs arg) {
 
-		if (OnIntro) {
+		if (OnIntro && arg.IsCompletedView) {
 			Intro.GetInstance().addonekey();
 		}
 
-		if (OnPlay) {
+		if (OnPlay && arg.IsCompletedView) {
 			GM.GetInstance().watchad ();
 		}
 
-		if (OnLobby) {
+		if (OnLobby && arg.IsCompletedView) {
 			Lobby.GetInstance().addonekey();
 		}
 

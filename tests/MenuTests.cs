@@ -1,5 +1,6 @@
 using GooglePlayGames;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>
@@ -71,6 +72,11 @@ public class MenuTests : GameTest
         Assert.True(Shown("ADpopup"));
         Assert.Equal("Alice_Lobby", Engine.sceneName);
 
+        Advertisement.skipAd = true;
+        Host.Click("ADmanager_lobby", "ShowRewardedAd");
+        Assert.True(Shown("ADpopup"));
+        Assert.Equal("0", Label("remainkeyCount"));
+        Advertisement.skipAd = false;
         Host.Click("ADmanager_lobby", "ShowRewardedAd");
         Assert.False(Shown("ADpopup"));
         Assert.Equal("1", Label("remainkeyCount"));
@@ -84,7 +90,14 @@ public class MenuTests : GameTest
     {
         StartOnTitle(("remainkeyString", 0), ("sysString", QuitAgo(0)));
         Host.Click("Intro", "fadeout");
+        Advertisement.skipAd = true;
+        Host.Click("ADmanager_intro", "ShowRewardedAd");
         Host.Ads("unity", false);
+        Vungle.skipAd = true;
+        Host.Click("ADmanager_intro", "ShowRewardedAd");
+        Assert.True(Shown("ADpopup"));
+        Assert.Equal("0", Saved("remainkeyString"));
+        Vungle.skipAd = false;
         Host.Ads("vungle", false);
         Host.Click("ADmanager_intro", "ShowRewardedAd");
         Assert.True(Shown("noadpopup"));

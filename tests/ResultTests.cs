@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>
@@ -35,6 +36,10 @@ public class ResultTests : GameTest
         Assert.Equal("521", Saved("TotalCoinString"));
         Assert.Equal("10500", Saved("Highscore"));
 
+        Advertisement.skipAd = true;
+        Host.Click("ADmanager_result", "ShowRewardedAd");
+        Assert.Equal("2", Saved("remainkeyString"));
+        Advertisement.skipAd = false;
         Host.Click("ADmanager_result", "ShowRewardedAd");
         Host.Click("ResultCode", "regame");
         Assert.Equal("Alice_Play", Engine.sceneName);

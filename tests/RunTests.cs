@@ -1,6 +1,7 @@
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>
@@ -96,10 +97,15 @@ public class RunTests : GameTest
         StartRun();
         Host.Wait(51.6);
         Assert.True(Shown("adpopup"));
+        Advertisement.skipAd = true;
+        Host.Click("ADmanager", "ShowRewardedAd");
+        Assert.True(Shown("adpopup"));
+        Assert.Equal(0f, Hp());
 
         Host.Key("Escape");
         Assert.Equal("0", Saved("CurrentCoinString"));
         Host.Wait(1.8);
+        Assert.False(Shown("adpopup"));
         Assert.Equal("Alice_Play", Engine.sceneName);
         Host.Wait(0.3);
         Assert.Equal("Alice_Result", Engine.sceneName);

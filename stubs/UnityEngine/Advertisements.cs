@@ -1,5 +1,6 @@
 // Stand-in for Unity Ads (UnityEngine.Advertisements), an ad service that is not rebuilt here: a
-// video is ready while the host says the network is on, and showing it calls back Finished.
+// video is ready while the host says the network is on, and showing it calls back Finished, or
+// Skipped when a test sets skipAd.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -19,6 +20,7 @@ namespace UnityEngine.Advertisements
     public static class Advertisement
     {
         public static bool networkOn = true;
+        public static bool skipAd;
 
         public static bool IsReady(string placementId)
         {
@@ -27,7 +29,7 @@ namespace UnityEngine.Advertisements
 
         public static void Show(string placementId, ShowOptions options)
         {
-            options.resultCallback(ShowResult.Finished);
+            options.resultCallback(skipAd ? ShowResult.Skipped : ShowResult.Finished);
         }
     }
 }
