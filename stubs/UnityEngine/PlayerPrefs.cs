@@ -17,7 +17,7 @@ namespace UnityEngine
             get { return Environment.GetEnvironmentVariable("PLAYERPREFS_PATH") ?? "PlayerPrefs.tsv"; }
         }
 
-        // Reads the file again; the engine calls it on Reset.
+        // Reads the file; the engine calls it on Reset, before the game runs.
         internal static void Load()
         {
             values = new Dictionary<string, KeyValuePair<string, string>>();
@@ -39,26 +39,14 @@ namespace UnityEngine
             File.WriteAllLines(path, values.Select(v => v.Key + "\t" + v.Value.Key + "\t" + v.Value.Value));
         }
 
-        static Dictionary<string, KeyValuePair<string, string>> store
-        {
-            get
-            {
-                if (values == null)
-                {
-                    Load();
-                }
-                return values;
-            }
-        }
-
         static string Get(string key, string type)
         {
-            return store.TryGetValue(key, out KeyValuePair<string, string> value) && value.Key == type ? value.Value : null;
+            return values.TryGetValue(key, out KeyValuePair<string, string> value) && value.Key == type ? value.Value : null;
         }
 
         static void Set(string key, string type, string value)
         {
-            store[key] = new KeyValuePair<string, string>(type, value);
+            values[key] = new KeyValuePair<string, string>(type, value);
             Save();
         }
 
@@ -85,12 +73,12 @@ namespace UnityEngine
 
         public static bool HasKey(string key)
         {
-            return store.ContainsKey(key);
+            return values.ContainsKey(key);
         }
 
         public static void DeleteAll()
         {
-            store.Clear();
+            values.Clear();
             Save();
         }
     }
