@@ -1,5 +1,5 @@
-// Stand-in for NGUI's widgets: a label keeps its text, a progress bar its value within 0..1, and a
-// play-tween counts how often it was played. Nothing is drawn: that is the renderer's part.
+// Stand-in for NGUI's widgets: a label keeps its text and a progress bar its value within 0..1; a
+// play-tween plays nothing. Nothing is drawn: that is the renderer's part.
 using UnityEngine;
 
 public class UILabel : MonoBehaviour
@@ -20,10 +20,7 @@ public class UIProgressBar : MonoBehaviour
 
 public class UIPlayTween : MonoBehaviour
 {
-    public int playCount;
-
     public void Play(bool forward)
     {
-        playCount++;
     }
 }

@@ -70,7 +70,6 @@ namespace UnityEngine
         public float volume = 1f;
         public bool mute;
         public float pitch = 1f;
-        public AudioClip lastOneShot;
 
         public void Play()
         {
@@ -78,7 +77,6 @@ namespace UnityEngine
 
         public void PlayOneShot(AudioClip clip)
         {
-            lastOneShot = clip;
         }
     }
 }
